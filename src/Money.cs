@@ -97,6 +97,11 @@ public class Money : MonoBehaviour
 				Save();
 			}
 		}
+		else
+		{
+			PlayerPrefs.SetInt(d.gxz.hyvk(), PlayerPrefs.GetInt(d.gxz.hyvk(), 0) - a);
+			PlayerPrefs.Save();
+		}
 	}
 
 	public static int GetMoney()

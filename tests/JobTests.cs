@@ -114,6 +114,8 @@ public class JobTests
 		SceneManager.LoadScene("next");
 		Money.AddMoney(7);
 		Assert.Equal(137, Money.GetMoney());
+		Money.RemoveMoney(37);
+		Assert.Equal(100, Money.GetMoney());
 	}
 
 	[Fact]
