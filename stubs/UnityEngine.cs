@@ -326,43 +326,6 @@ namespace UnityEngine
 
 		public static void LogError(object message) => Console.WriteLine("Error: " + message);
 	}
-
-	// Named by the using-aliases of EVP/WheelAudioData.cs; nothing uses them.
-	public class Random
-	{
-	}
-
-	public class Mathf
-	{
-	}
-
-	public class Rigidbody
-	{
-	}
-
-	public enum RenderMode
-	{
-	}
-
-	public class RectTransform
-	{
-	}
-
-	public class AnimationCurve
-	{
-	}
-
-	public struct Keyframe
-	{
-	}
-
-	public class WheelCollider
-	{
-	}
-
-	public class CapsuleCollider
-	{
-	}
 }
 
 namespace UnityEngine.UI

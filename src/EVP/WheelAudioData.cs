@@ -1,33 +1,15 @@
 using UnityEngine;
-using System;
-
-// Used to avoid conflicts
-using R = UnityEngine.Random;
-using M = UnityEngine.Mathf;
-using RB = UnityEngine.Rigidbody;
-using GO = UnityEngine.GameObject;
-using MB = UnityEngine.MonoBehaviour;
-using GM = UnityEngine.RenderMode;
-using TF = UnityEngine.Transform;
-using RT = UnityEngine.RectTransform;
-using AC = UnityEngine.AnimationCurve;
-using KF = UnityEngine.Keyframe;
-using WC = UnityEngine.WheelCollider;
-using CC = UnityEngine.CapsuleCollider;
 
 namespace EVP
 {
-	// WheelAudioData class
 	public class WheelAudioData {   
              		
-		// Declare any externally referenced fields
 		public float lastDownforce;
 		/// <summary>
 		/// Holds 0 until first written, which is the same value a bump at time zero would record.
 		/// </summary>
 		public float lastWheelBumpTime;
 
-		// Declare any  internally used fields
 		internal static float  reservedValue01;	
         /// <summary>
         /// These are static, so every WheelAudioData instance shares the same 52 values: a write
