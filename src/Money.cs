@@ -14,10 +14,6 @@ public class Money : MonoBehaviour
 
 	public bool extraFlag;
 
-	public Money()
-	{
-	}
-
 	private void Start()
 	{
 		// A duplicate only logs an error; it still replaces the stored instance.
@@ -40,7 +36,7 @@ public class Money : MonoBehaviour
 
 	public static void Save()
 	{
-		if ((bool)instance)
+		if (instance)
 		{
 			if (instance.persistent)
 			{
@@ -60,7 +56,7 @@ public class Money : MonoBehaviour
 
 	public void UpdateUI()
 	{
-		if ((bool)label)
+		if (label)
 		{
 			label.text = d.gxz.hyuz() + money;
 		}
@@ -68,7 +64,7 @@ public class Money : MonoBehaviour
 
 	public static void AddMoney(int a)
 	{
-		if ((bool)instance)
+		if (instance)
 		{
 			Debug.Log(d.gxz.hyvl() + a);
 			instance.money += a;
@@ -88,7 +84,7 @@ public class Money : MonoBehaviour
 
 	public static void RemoveMoney(int a)
 	{
-		if ((bool)instance)
+		if (instance)
 		{
 			instance.money -= a;
 			instance.UpdateUI();
@@ -107,7 +103,7 @@ public class Money : MonoBehaviour
 	public static int GetMoney()
 	{
 		// A non-persistent instance returns only its unsaved earnings, not the stored total.
-		if ((bool)instance)
+		if (instance)
 		{
 			return instance.money;
 		}
