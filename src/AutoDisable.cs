@@ -13,8 +13,7 @@ public class AutoDisable : MonoBehaviour
 
 	private IEnumerator Disable()
 	{
-		AutoDisable autoDisable = this;
-		yield return new WaitForSeconds(autoDisable.delay);
-		autoDisable.gameObject.SetActive(value: false);
+		yield return new WaitForSeconds(delay);
+		gameObject.SetActive(value: false);
 	}
 }
