@@ -23,14 +23,14 @@ public class Activable : MonoBehaviour
 		return targetCamera;
 	}
 
-	public void SetCamera(Camera a)
+	public void SetCamera(Camera camera)
 	{
-		targetCamera = a;
+		targetCamera = camera;
 	}
 
-	public void SetActive(bool a)
+	public void SetActive(bool active)
 	{
-		base.gameObject.SetActive(a);
+		base.gameObject.SetActive(active);
 		// Every ScriptGUI in the scene refreshes after the toggle, not before.
 		ScriptGUI[] array = UnityEngine.Object.FindObjectsOfType<ScriptGUI>();
 		foreach (ScriptGUI scriptGUI in array)
@@ -45,13 +45,13 @@ public class Activable : MonoBehaviour
 		}
 	}
 
-	public GameObject GetGameObject(byte a)
+	public GameObject GetGameObject(byte id)
 	{
 		// Includes this object itself; with duplicate ids the first in hierarchy order wins.
 		Activable[] componentsInChildren = base.transform.GetComponentsInChildren<Activable>(includeInactive: true);
 		foreach (Activable activable in componentsInChildren)
 		{
-			if (activable.id == a)
+			if (activable.id == id)
 			{
 				return activable.gameObject;
 			}
@@ -59,12 +59,12 @@ public class Activable : MonoBehaviour
 		return null;
 	}
 
-	public static Activable GetActivable(Canvas a, byte b)
+	public static Activable GetActivable(Canvas canvas, byte id)
 	{
-		Activable[] componentsInChildren = a.GetComponentsInChildren<Activable>(includeInactive: true);
+		Activable[] componentsInChildren = canvas.GetComponentsInChildren<Activable>(includeInactive: true);
 		foreach (Activable activable in componentsInChildren)
 		{
-			if (activable.id == b)
+			if (activable.id == id)
 			{
 				return activable;
 			}
@@ -72,13 +72,13 @@ public class Activable : MonoBehaviour
 		return null;
 	}
 
-	public static Activable GetActivable(byte a)
+	public static Activable GetActivable(byte id)
 	{
 		// Searches only the first Canvas found, and throws if there is none.
 		Activable[] componentsInChildren = UnityEngine.Object.FindObjectOfType<Canvas>().GetComponentsInChildren<Activable>(includeInactive: true);
 		foreach (Activable activable in componentsInChildren)
 		{
-			if (activable.id == a)
+			if (activable.id == id)
 			{
 				return activable;
 			}

@@ -2,8 +2,8 @@ using UnityEngine;
 
 public class CarPaint : MonoBehaviour
 {
-	public void SetColor(Color a)
+	public void SetColor(Color color)
 	{
-		GetComponent<Renderer>().material.color = a;
+		GetComponent<Renderer>().material.color = color;
 	}
 }

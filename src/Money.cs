@@ -62,12 +62,12 @@ public class Money : MonoBehaviour
 		}
 	}
 
-	public static void AddMoney(int a)
+	public static void AddMoney(int amount)
 	{
 		if (instance)
 		{
-			Debug.Log(d.gxz.hyvl() + a);
-			instance.money += a;
+			Debug.Log(d.gxz.hyvl() + amount);
+			instance.money += amount;
 			instance.UpdateUI();
 			if (instance.persistent)
 			{
@@ -77,16 +77,16 @@ public class Money : MonoBehaviour
 		else
 		{
 			// With no instance, earnings go straight to storage.
-			PlayerPrefs.SetInt(d.gxz.hyvk(), PlayerPrefs.GetInt(d.gxz.hyvk(), 0) + a);
+			PlayerPrefs.SetInt(d.gxz.hyvk(), PlayerPrefs.GetInt(d.gxz.hyvk(), 0) + amount);
 			PlayerPrefs.Save();
 		}
 	}
 
-	public static void RemoveMoney(int a)
+	public static void RemoveMoney(int amount)
 	{
 		if (instance)
 		{
-			instance.money -= a;
+			instance.money -= amount;
 			instance.UpdateUI();
 			if (instance.persistent)
 			{
@@ -95,7 +95,7 @@ public class Money : MonoBehaviour
 		}
 		else
 		{
-			PlayerPrefs.SetInt(d.gxz.hyvk(), PlayerPrefs.GetInt(d.gxz.hyvk(), 0) - a);
+			PlayerPrefs.SetInt(d.gxz.hyvk(), PlayerPrefs.GetInt(d.gxz.hyvk(), 0) - amount);
 			PlayerPrefs.Save();
 		}
 	}
